@@ -1,0 +1,1 @@
+<%@ Page Language="C#" ContentType="image/jpeg" %><% new WebApp2.MyCode.Logics().GetImage(Response.OutputStream); %>

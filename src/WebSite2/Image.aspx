@@ -1,0 +1,1 @@
+<%@ Page Language="C#" ContentType="image/jpeg" %><% new WebSite2.MyCode.Logics().GetImage(Response.OutputStream); %>
