@@ -13,8 +13,8 @@ namespace WebApp2.MyCode
 
         public void GetImage(System.IO.Stream outStream)
         {
-            Bitmap bmp = new Bitmap(300,150);
-            Graphics g = Graphics.FromImage(bmp);
+            using Bitmap bmp = new Bitmap(300,150);
+            using Graphics g = Graphics.FromImage(bmp);
             // Gradient rectangle matches the fill area, and the scaled 45-degree angle follows the
             // 300×150 aspect, so the blend runs corner to corner.
             g.FillRectangle(new LinearGradientBrush(new Rectangle(0,0,300,150), Color.Aquamarine, Color.DarkBlue, 45, true), 0, 0, 300, 150);

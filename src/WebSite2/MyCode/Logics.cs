@@ -12,8 +12,8 @@ namespace WebSite2.MyCode
         /// </summary>
         public void GetImage(System.IO.Stream outStream)
         {
-            System.Drawing.Bitmap bm = new System.Drawing.Bitmap(300, 150);
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm);
+            using System.Drawing.Bitmap bm = new System.Drawing.Bitmap(300, 150);
+            using System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm);
             // Angle 45 with isScalable true runs the gradient corner to corner, from top-left
             // Aquamarine to bottom-right DarkBlue.
             g.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Rectangle(0, 0, 300, 150), System.Drawing.Color.Aquamarine, System.Drawing.Color.DarkBlue, 45, true),
